@@ -12,22 +12,22 @@ namespace ActiveScreen
         [STAThread]
         static void Main()
         {
-            System.Threading.Mutex m = new System.Threading.Mutex(false, "ActiveScreen");
-            bool bol = false;
+            System.Threading.Mutex mutex = new System.Threading.Mutex(false, "ActiveScreen");
+            bool acquired = false;
             try
             {
                 try
                 {
-                    bol = m.WaitOne(0, false);
+                    acquired = mutex.WaitOne(0, false);
                 }
                 catch (System.Threading.AbandonedMutexException)
                 {
                     // An abandoned mutex still belongs to this thread after the exception, so it
                     // counts as acquired and must be released in finally.
-                    bol = true;
+                    acquired = true;
                 }
 
-                if (!bol)
+                if (!acquired)
                 {
                     MessageBox.Show("アクティブスクリーンは既に起動しています。");
                     return;
@@ -40,12 +40,12 @@ namespace ActiveScreen
             }
             finally
             {
-                if (bol)
+                if (acquired)
                 {
-                    m.ReleaseMutex();
+                    mutex.ReleaseMutex();
                 }
 
-                m.Close();
+                mutex.Close();
             }
             if (restarting)
             {
