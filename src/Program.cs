@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using System.Diagnostics;
 
 namespace ActiveScreen
@@ -35,8 +34,7 @@ namespace ActiveScreen
 
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                MainForm frm = new MainForm();
-                Application.Run(frm);
+                Application.Run(new MainForm());
             }
             finally
             {
